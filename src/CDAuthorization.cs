@@ -50,12 +50,14 @@ namespace MileLio
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + DATA_SERVER + scriptaddress + "?DS" + final_crypt_query);
                 request.Method = "GET";
-                HttpWebResponse responseObject = (HttpWebResponse)request.GetResponse();
-                StreamReader responseStream = new StreamReader(responseObject.GetResponseStream());
-                StringBuilder stringBuilder = new StringBuilder();
-                stringBuilder.Append(responseStream.ReadToEnd());
-                responseObject.Close();
-                file_data = stringBuilder.ToString();
+                using (HttpWebResponse responseObject = (HttpWebResponse)request.GetResponse())
+                using (StreamReader responseStream = new StreamReader(responseObject.GetResponseStream()))
+                {
+                    StringBuilder stringBuilder = new StringBuilder();
+                    stringBuilder.Append(responseStream.ReadToEnd());
+                    responseObject.Close();
+                    file_data = stringBuilder.ToString();
+                }
             }
             catch (Exception e)
             {
@@ -94,7 +96,7 @@ namespace MileLio
 
 
             //============RESPONSE PROCESSING (END)============
-            if (create_file == true)
+            if (create_file == true && status == true)
             {
                 try
                 {
