@@ -11,10 +11,9 @@ namespace MileLio
     public static class CDAuthorization
     {
         public static string DATA_SERVER = "auth-host.example";
-        public static string string_coding(string s, string myhash)
+        public static string string_coding(string s, string key)
         {
-            string gs = Convert.ToBase64String(Encoding.UTF8.GetBytes(XorCrypt(Convert.ToBase64String(Encoding.UTF8.GetBytes(s)),myhash)));
-            return gs;
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(XorCrypt(Convert.ToBase64String(Encoding.UTF8.GetBytes(s)),key)));
         }
         public static string XorCrypt(string text, string key)
         {
