@@ -52,10 +52,7 @@ namespace MileLio
                 using (HttpWebResponse responseObject = (HttpWebResponse)request.GetResponse())
                 using (StreamReader responseStream = new StreamReader(responseObject.GetResponseStream()))
                 {
-                    StringBuilder stringBuilder = new StringBuilder();
-                    stringBuilder.Append(responseStream.ReadToEnd());
-                    responseObject.Close();
-                    file_data = stringBuilder.ToString();
+                    file_data = responseStream.ReadToEnd();
                 }
             }
             catch (Exception e)
