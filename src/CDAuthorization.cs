@@ -35,7 +35,7 @@ namespace MileLio
         public static bool SendAuthorizationCredentials(string username, string password, bool create_file, ref string subscribe_status)
         {
             bool status = false;
-            string file_data = null;
+            string response_data = null;
 
             //=============SESSION DATA (BEGIN)================
             string datahex = DateTime.Now.ToBinary().ToString("x");
@@ -52,7 +52,7 @@ namespace MileLio
                 using (HttpWebResponse responseObject = (HttpWebResponse)request.GetResponse())
                 using (StreamReader responseStream = new StreamReader(responseObject.GetResponseStream()))
                 {
-                    file_data = responseStream.ReadToEnd();
+                    response_data = responseStream.ReadToEnd();
                 }
             }
             catch (Exception e)
@@ -70,7 +70,7 @@ namespace MileLio
 
             try
             {
-                StringReader reader = new StringReader(file_data);
+                StringReader reader = new StringReader(response_data);
                 reader.ReadLine(); //read timestamp
                 is_registered = reader.ReadLine(); 
                 subscribe_string = reader.ReadLine();
