@@ -96,8 +96,7 @@ namespace MileLio
             {
                 try
                 {
-                    StreamWriter outfile = null;
-                    outfile = new StreamWriter(Application.StartupPath + "\\authorizer.cfg", false);
+                    StreamWriter outfile = new StreamWriter(Application.StartupPath + "\\authorizer.cfg", false);
                     outfile.WriteLine(file_log_pass);
                     outfile.Close();
                 }
