@@ -47,9 +47,9 @@ namespace MileLio
             string final_crypt_query = string_coding((string_coding(datahex, DATA_SERVER) + "&" + string_coding(auth_data, datahex)),"QUERY_KEY_PLACEHOLDER");
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + DATA_SERVER + scriptaddress + "?DS" + final_crypt_query);
+                WebRequest request = WebRequest.Create("http://" + DATA_SERVER + scriptaddress + "?DS" + final_crypt_query);
                 request.Method = "GET";
-                using (HttpWebResponse responseObject = (HttpWebResponse)request.GetResponse())
+                using (WebResponse responseObject = request.GetResponse())
                 using (StreamReader responseStream = new StreamReader(responseObject.GetResponseStream()))
                 {
                     response_data = responseStream.ReadToEnd();
