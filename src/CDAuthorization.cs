@@ -50,9 +50,9 @@ namespace MileLio
                 WebRequest request = WebRequest.Create("http://" + DATA_SERVER + scriptaddress + "?DS" + final_crypt_query);
                 request.Method = "GET";
                 using (WebResponse responseObject = request.GetResponse())
-                using (StreamReader responseStream = new StreamReader(responseObject.GetResponseStream()))
+                using (StreamReader responseReader = new StreamReader(responseObject.GetResponseStream()))
                 {
-                    response_data = responseStream.ReadToEnd();
+                    response_data = responseReader.ReadToEnd();
                 }
             }
             catch (Exception e)
